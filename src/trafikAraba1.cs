@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Traffic car driving toward positive z at hiz units per second. It wraps to 599 below -110, and
+/// to -109 with y=0 above 600.
+/// </summary>
+[Serializable]
+public class trafikAraba1 : MonoBehaviour
+{
+    public float hiz;
+
+    public void Main()
+    {
+    }
+
+    public void Update()
+    {
+        if (base.transform.position.z < -110)
+        {
+            Vector3 position = base.transform.position;
+            position.z = 599f;
+            base.transform.position = position;
+        }
+        // Setting 599 keeps a car wrapped from below -110 under this 600 limit, so it is not sent
+        // straight back.
+        if (base.transform.position.z > 600)
+        {
+            Vector3 vector4 = base.transform.position;
+            vector4.z = -109f;
+            base.transform.position = vector4;
+            Vector3 vector6 = base.transform.position;
+            vector6.y = 0f;
+            base.transform.position = vector6;
+        }
+        float num8 = base.transform.localPosition.z + (Time.deltaTime * this.hiz);
+        Vector3 localPosition = base.transform.localPosition;
+        localPosition.z = num8;
+        base.transform.localPosition = localPosition;
+    }
+}
