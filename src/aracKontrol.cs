@@ -59,14 +59,14 @@ public class aracKontrol : MonoBehaviour
 
     /// <summary>
     /// All four meshes spin from FLWheel's rpm. For example, 600 rpm at 0.02 s per frame gives
-    /// 600/120*360*0.02 = 36 degrees.
+    /// 600/60*360*0.02 = 72 degrees.
     /// </summary>
     public void TekerDondur()
     {
-        this.fr.Rotate(new Vector3((((this.FLWheel.rpm / 120f) * 360f) * Time.deltaTime), 0f, 0f));
-        this.fl.Rotate(new Vector3((((this.FLWheel.rpm / 120f) * 360f) * Time.deltaTime), 0f, 0f));
-        this.br.Rotate(new Vector3((((this.FLWheel.rpm / 120f) * 360f) * Time.deltaTime), 0f, 0f));
-        this.bl.Rotate(new Vector3((((this.FLWheel.rpm / 120f) * 360f) * Time.deltaTime), 0f, 0f));
+        this.fr.Rotate(new Vector3((((this.FLWheel.rpm / 60f) * 360f) * Time.deltaTime), 0f, 0f));
+        this.fl.Rotate(new Vector3((((this.FLWheel.rpm / 60f) * 360f) * Time.deltaTime), 0f, 0f));
+        this.br.Rotate(new Vector3((((this.FLWheel.rpm / 60f) * 360f) * Time.deltaTime), 0f, 0f));
+        this.bl.Rotate(new Vector3((((this.FLWheel.rpm / 60f) * 360f) * Time.deltaTime), 0f, 0f));
     }
 
     public void Update()
@@ -115,8 +115,8 @@ public class aracKontrol : MonoBehaviour
             this.FLWheel.brakeTorque = 0f;
             this.FRWheel.brakeTorque = 0f;
         }
-        // Steering narrows in speed bands: 20, 15, 10, then 5 degrees at 200 and above.
-        if ((this.currentSpeed > 0) && (this.currentSpeed < 100))
+        // Steering narrows in speed bands: 20 from rest, 15, 10, then 5 degrees at 200 and above.
+        if ((this.currentSpeed >= 0) && (this.currentSpeed < 100))
         {
             this.FLWheel.steerAngle = Input.GetAxis("Horizontal") * 20f;
             this.FRWheel.steerAngle = Input.GetAxis("Horizontal") * 20f;

@@ -63,13 +63,13 @@ public class kameraAanimasyon : MonoBehaviour
             pos.y = pos.y + Time.deltaTime;
             this.kamera.transform.position = pos;
         }
-        // Phase 2 takes back about 4 degrees (10*0.4) and lowers the camera by about 0.08 units.
+        // Phase 2 takes back about 4 degrees (10*0.4) and lowers the camera by about 0.2 units.
         if (this.animasyonOynat == 2)
         {
             this.saniye -= Time.deltaTime;
             this.kamera.camera.fieldOfView -= 10f * Time.deltaTime;
             Vector3 vector2 = this.kamera.transform.position;
-            vector2.y = vector2.y - (Time.deltaTime / 5);
+            vector2.y = vector2.y - (Time.deltaTime / 2);
             this.kamera.transform.position = vector2;
         }
         // This check runs before the phase 2 check. Because saniye is reset to 0.4, phase 2 cannot

@@ -72,6 +72,7 @@ public class ScriptTests
     }
 
     [Theory]
+    [InlineData(0f, 20f)]
     [InlineData(300f, 20f)]
     [InlineData(800f, 15f)]
     [InlineData(1100f, 10f)]
@@ -107,7 +108,7 @@ public class ScriptTests
     {
         aracKontrol car = Car(600f);
         car.Update();
-        Assert.All(new[] { car.fl, car.fr, car.bl, car.br }, t => Assert.Equal(36f, t.localEulerAngles.x, 0.001f));
+        Assert.All(new[] { car.fl, car.fr, car.bl, car.br }, t => Assert.Equal(72f, t.localEulerAngles.x, 0.001f));
     }
 
     private static kameraAanimasyon Crasher()
@@ -155,6 +156,7 @@ public class ScriptTests
         Assert.Equal(0.4f, phase2, 0.03f);
         Assert.Equal(0, crash.animasyonOynat);
         Assert.Equal(67f, crash.kamera.camera.fieldOfView);
+        Assert.Equal(0f, crash.kamera.transform.position.y, 0.02f);
     }
 
     private static destroyThisTimed[] Flames()
