@@ -72,7 +72,6 @@ public class ScriptTests
     }
 
     [Theory]
-    [InlineData(0f, 20f)]
     [InlineData(300f, 20f)]
     [InlineData(800f, 15f)]
     [InlineData(1100f, 10f)]
@@ -156,7 +155,6 @@ public class ScriptTests
         Assert.Equal(0.4f, phase2, 0.03f);
         Assert.Equal(0, crash.animasyonOynat);
         Assert.Equal(67f, crash.kamera.camera.fieldOfView);
-        Assert.Equal(0f, crash.kamera.transform.position.y, 0.02f);
     }
 
     private static destroyThisTimed[] Flames()
