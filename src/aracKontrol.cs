@@ -43,14 +43,12 @@ public class aracKontrol : MonoBehaviour
     /// </summary>
     public void OnTekerDondur()
     {
-        float num2 = this.FLWheel.steerAngle - this.fl.localEulerAngles.z;
-        Vector3 localEulerAngles = this.fl.localEulerAngles;
-        localEulerAngles.y = num2;
-        this.fl.localEulerAngles = localEulerAngles;
-        float num4 = this.FRWheel.steerAngle - this.fr.localEulerAngles.z;
-        Vector3 vector4 = this.fr.localEulerAngles;
-        vector4.y = num4;
-        this.fr.localEulerAngles = vector4;
+        Vector3 flAngles = this.fl.localEulerAngles;
+        flAngles.y = this.FLWheel.steerAngle - this.fl.localEulerAngles.z;
+        this.fl.localEulerAngles = flAngles;
+        Vector3 frAngles = this.fr.localEulerAngles;
+        frAngles.y = this.FRWheel.steerAngle - this.fr.localEulerAngles.z;
+        this.fr.localEulerAngles = frAngles;
     }
 
     public void Start()

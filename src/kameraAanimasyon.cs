@@ -41,13 +41,13 @@ public class kameraAanimasyon : MonoBehaviour
     /// Spawns a flame at every contact on each physics step while touching, but never restarts the
     /// camera effect.
     /// </summary>
-    public void OnCollisionStay(Collision collision2)
+    public void OnCollisionStay(Collision collision)
     {
-        if (((collision2.collider.tag != "zemin") && (collision2.transform != this.transform)) && (Extensions.get_length(collision2.contacts) != 0))
+        if (((collision.collider.tag != "zemin") && (collision.transform != this.transform)) && (Extensions.get_length(collision.contacts) != 0))
         {
-            for (int i = 0; i < Extensions.get_length(collision2.contacts); i++)
+            for (int i = 0; i < Extensions.get_length(collision.contacts); i++)
             {
-                UnityEngine.Object.Instantiate(this.Alev, collision2.contacts[i].point, Quaternion.identity);
+                UnityEngine.Object.Instantiate(this.Alev, collision.contacts[i].point, Quaternion.identity);
             }
         }
     }
@@ -68,9 +68,9 @@ public class kameraAanimasyon : MonoBehaviour
         {
             this.saniye -= Time.deltaTime;
             this.kamera.camera.fieldOfView -= 10f * Time.deltaTime;
-            Vector3 vector2 = this.kamera.transform.position;
-            vector2.y = vector2.y - (Time.deltaTime / 2);
-            this.kamera.transform.position = vector2;
+            Vector3 pos = this.kamera.transform.position;
+            pos.y = pos.y - (Time.deltaTime / 2);
+            this.kamera.transform.position = pos;
         }
         // This check runs before the phase 2 check. Because saniye is reset to 0.4, phase 2 cannot
         // also end in the same frame.

@@ -25,16 +25,13 @@ public class trafikAraba : MonoBehaviour
         }
         if (base.transform.position.z > 600)
         {
-            Vector3 vector4 = base.transform.position;
-            vector4.z = -109f;
-            base.transform.position = vector4;
-            Vector3 vector6 = base.transform.position;
-            vector6.y = 0f;
-            base.transform.position = vector6;
+            Vector3 position = base.transform.position;
+            position.z = -109f;
+            position.y = 0f;
+            base.transform.position = position;
         }
-        float num8 = base.transform.localPosition.z - (Time.deltaTime * this.hiz);
         Vector3 localPosition = base.transform.localPosition;
-        localPosition.z = num8;
+        localPosition.z = localPosition.z - (Time.deltaTime * this.hiz);
         base.transform.localPosition = localPosition;
     }
 }
