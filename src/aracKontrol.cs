@@ -71,7 +71,7 @@ public class aracKontrol : MonoBehaviour
     {
         // Wheel circumference times rpm*60/1000. With radius 0.4 and 500 rpm this gives 2.513*30 ≈
         // 75.4. Abs makes reversing count as positive speed.
-        this.currentSpeed = ((6.2831855f * this.FLWheel.radius) * ((this.FLWheel.rpm * 60f) / 1000f));
+        this.currentSpeed = (((2f * Mathf.PI) * this.FLWheel.radius) * ((this.FLWheel.rpm * 60f) / 1000f));
         this.currentSpeed = Mathf.Abs(this.currentSpeed);
         this.TekerDondur();
         this.OnTekerDondur();

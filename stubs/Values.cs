@@ -29,6 +29,8 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float PI = MathF.PI;
+
         public static float Abs(float f)
         {
             return Math.Abs(f);
