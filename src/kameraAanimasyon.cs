@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Crash camera effect: 0 is idle, 1 zooms out and rises for 0.2 s, 2 zooms back and sinks for 0.4
@@ -27,9 +26,9 @@ public class kameraAanimasyon : MonoBehaviour
         if (collision.collider.tag != "zemin")
         {
             this.animasyonOynat = 1;
-            if ((collision.transform != this.transform) && (Extensions.get_length(collision.contacts) != 0))
+            if ((collision.transform != this.transform) && (collision.contacts.Length != 0))
             {
-                for (int i = 0; i < Extensions.get_length(collision.contacts); i++)
+                for (int i = 0; i < collision.contacts.Length; i++)
                 {
                     UnityEngine.Object.Instantiate(this.Alev, collision.contacts[i].point, Quaternion.identity);
                 }
@@ -43,9 +42,9 @@ public class kameraAanimasyon : MonoBehaviour
     /// </summary>
     public void OnCollisionStay(Collision collision)
     {
-        if (((collision.collider.tag != "zemin") && (collision.transform != this.transform)) && (Extensions.get_length(collision.contacts) != 0))
+        if (((collision.collider.tag != "zemin") && (collision.transform != this.transform)) && (collision.contacts.Length != 0))
         {
-            for (int i = 0; i < Extensions.get_length(collision.contacts); i++)
+            for (int i = 0; i < collision.contacts.Length; i++)
             {
                 UnityEngine.Object.Instantiate(this.Alev, collision.contacts[i].point, Quaternion.identity);
             }
